@@ -719,7 +719,7 @@ namespace TaskTrayApplication
         private System.Windows.Forms.Button bPrint;
         private System.Windows.Forms.TextBox tbIncommingNumber;
         private PatientData pd;
-        private MakeAppt fMakeAppt;
+        private MakeApptDoc fMakeAppt;
         private MakeApptDoc fMakeApptDoc;
 	    private SmsUtil fSmsutil;
         private ApptUtil fApptUtil;
@@ -727,7 +727,6 @@ namespace TaskTrayApplication
         private NewPatient fNewPatient;
         private PopupMessage ptPopup;
         private PopupMessage confirmPatient;
-        private PopupSearch searchPatient;
         private System.Windows.Forms.Button bSmsUtil;
         private System.Windows.Forms.Button bApptUtil;
         private System.Windows.Forms.Button bNewPat;
@@ -1168,7 +1167,7 @@ namespace TaskTrayApplication
         {
             try
             {
-                SetClipboard(((PatientData)(PatientList[0])).Surname + ", " + ((PatientData)(PatientList[0])).Name);
+                SetClipboard(((PatientData)(PatientList[KioskInterface.selectedPatientIdx])).Surname + ", " + ((PatientData)(PatientList[KioskInterface.selectedPatientIdx])).Name);
             }
             catch (Exception)
             {
@@ -1356,7 +1355,7 @@ namespace TaskTrayApplication
                 }
                 Application.UseWaitCursor = true;
                 this.currentForm = "fMakeAppt";
-                fMakeAppt = new MakeAppt();
+                fMakeAppt = new MakeApptDoc();
                 Thread Display = new Thread(this.DisplayPage);
                 Display.Start();
             }
@@ -1819,7 +1818,7 @@ namespace TaskTrayApplication
                     if (dialogResult.Equals(DialogResult.OK))
                     {
                         iptPopulateIdx = confirmPatient.selectedPatientIndex;
-                        KioskInterface.setPtnTrsc(pd.ID, UUID);
+                        KioskInterface.setPtnTrsc(((PatientData)PatientList[iptPopulateIdx]).ID, UUID);
                     }
                     else if (dialogResult.Equals(DialogResult.Cancel))
                     {

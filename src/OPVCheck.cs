@@ -52,7 +52,7 @@ namespace TaskTrayApplication
                         gender + "__" +
                         medicare + "__" +
                         medicareline + "__API_TOKEN_PLACEHOLDER";
-            HttpWebRequest myWebRequest = (HttpWebRequest)WebRequest.Create(url);
+            HttpWebRequest myWebRequest = (HttpWebRequest)WebRequest.Create(KioskInterface.WebServiceUrl(url));
             myWebRequest.Method = "POST";
             try
             {

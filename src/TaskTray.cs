@@ -368,9 +368,9 @@ namespace TaskTrayApplication
         }
         private void ShowCallList(object sender, EventArgs e)
         {
-            // The cast requires MouseEventArgs; any other EventArgs type makes it throw. A right
-            // click returns early so only the tray context menu opens.
-            if (((MouseEventArgs)e).Button == MouseButtons.Right)
+            // Mono raises Click with a plain EventArgs, so the button is read only when the args
+            // are MouseEventArgs. A right click returns early so only the tray context menu opens.
+            if (e is MouseEventArgs && ((MouseEventArgs)e).Button == MouseButtons.Right)
             {
                 return;
             }

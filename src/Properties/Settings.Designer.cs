@@ -131,5 +131,17 @@ namespace TaskTrayApplication.Properties {
                 this["SendSMSConfState"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string WebServiceURL {
+            get {
+                return ((string)(this["WebServiceURL"]));
+            }
+            set {
+                this["WebServiceURL"] = value;
+            }
+        }
     }
 }
