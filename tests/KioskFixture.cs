@@ -24,7 +24,7 @@ namespace BrareZo.Tests
 
         public KioskFixture()
         {
-            Server = new KioskServer(AppDomain.CurrentDomain.BaseDirectory + "kiosk-data.txt");
+            Server = new KioskServer(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "kiosk-data.txt"));
             Server.Start(FreePort(), FreePort());
             TaskTrayApplication.Properties.Settings.Default.WebServiceURL = "http://127.0.0.1:" + Server.WebPort;
             KioskInterface.InitKioskInterface("127.0.0.1", Server.Port.ToString(), PatientList,
