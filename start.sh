@@ -26,7 +26,8 @@ section = "TaskTrayApplication.Properties.Settings"
 if os.path.exists(path):
     root = ET.parse(path).getroot()
 else:
-    root = ET.fromstring('<configuration><configSections><sectionGroup name="userSettings" type="System.Configuration.UserSettingsGroup, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"><section name="%s" type="System.Configuration.ClientSettingsSection, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089" requirePermission="false" /></sectionGroup></configSections><userSettings><%s /></userSettings></configuration>' % (section, section))
+    # The section is declared in BrareZo.exe.config; declared here too, Mono saves a broken file.
+    root = ET.fromstring('<configuration><userSettings><%s /></userSettings></configuration>' % section)
 settings = root.find("userSettings/" + section)
 for name, value in (("IPAddress", "127.0.0.1"), ("PortNo", port), ("WebServiceURL", web)):
     setting = settings.find("setting[@name='%s']" % name)
