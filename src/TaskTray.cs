@@ -368,9 +368,11 @@ namespace TaskTrayApplication
         }
         private void ShowCallList(object sender, EventArgs e)
         {
-            // Mono raises Click with a plain EventArgs, so the button is read only when the args
-            // are MouseEventArgs. A right click returns early so only the tray context menu opens.
-            if (e is MouseEventArgs && ((MouseEventArgs)e).Button == MouseButtons.Right)
+            // Mono raises Click with a plain EventArgs, so the button is read from the args only
+            // when they are MouseEventArgs. A right click returns early so only the tray context
+            // menu opens.
+            MouseButtons button = (e is MouseEventArgs) ? ((MouseEventArgs)e).Button : Control.MouseButtons;
+            if (button == MouseButtons.Right)
             {
                 return;
             }
