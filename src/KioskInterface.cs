@@ -334,13 +334,13 @@ namespace TaskTrayApplication
             {
                 case "regTermnal":
                 case "setExtensn":
-                    TerminalID = fields[0];
-                    kioskRegistered = true;
-                    if (TerminalID.Length > 0)
+                    if (fields[0].Length > 0 && fields[0] != Properties.Settings.Default.TerminalID)
                     {
-                        Properties.Settings.Default.TerminalID = TerminalID;
+                        Properties.Settings.Default.TerminalID = fields[0];
                         Properties.Settings.Default.Save();
                     }
+                    TerminalID = fields[0];
+                    kioskRegistered = true;
                     break;
                 case "inCallNtfy":
                     tCallData callData = new tCallData();
