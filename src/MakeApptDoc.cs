@@ -840,7 +840,7 @@ namespace TaskTrayApplication
             // This throws if tempDoctorList is null or the index is -1, for example after
             // clearFields. Nothing here catches it.
             currentDoc = (DoctorData)tempDoctorList[cbDoctor.SelectedIndex];
-            mcDate.BoldedDates = null;
+            mcDate.BoldedDates = new DateTime[0];
             lbApptList.Items.Clear();
 
             if (currentDoc != null)
@@ -1056,7 +1056,7 @@ namespace TaskTrayApplication
             cbType.Text = "";
             lFirstOpen.Visible = false;
             lFirstOpenInfo.Visible = false;
-            mcDate.BoldedDates = null;
+            mcDate.BoldedDates = new DateTime[0];
             mcDate.SelectionStart = DateTime.Today;
         }
 
