@@ -77,7 +77,7 @@ namespace TaskTrayApplication
             patientApptTable.Columns.Add("Time", typeof(string));
             patientApptTable.Columns.Add("Appointment\nType", typeof(string));
             patientApptTable.Columns.Add("Status", typeof(string));
-            patientApptTable.Columns.Add("Pay", typeof(Image));
+            patientApptTable.Columns.Add("Pay", typeof(Bitmap));
 
 
             patientApptTable.Columns.Add("Confirm\nCancel", typeof(string));
