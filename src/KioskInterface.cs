@@ -40,6 +40,7 @@ namespace TaskTrayApplication
         private static ArrayList PatientList = new ArrayList();
         private static EventHandler showCallList = null;
         private static EventHandler showCallerData = null;
+        private static SynchronizationContext uiContext = null;
         private static Dictionary<string, Queue<EventHandler>> callbacks = new Dictionary<string, Queue<EventHandler>>();
         private static object sendLock = new object();
         private static object logLock = new object();
@@ -113,6 +114,7 @@ namespace TaskTrayApplication
             PatientList = patientList;
             showCallList = callListHandler;
             showCallerData = callerDataHandler;
+            uiContext = SynchronizationContext.Current ?? new SynchronizationContext();
         }
 
         /// <summary>
@@ -517,7 +519,8 @@ namespace TaskTrayApplication
 
         /// <summary>
         /// Puts the patients in both the list TaskTray handed over and PatientDataList, in the
-        /// same order, and shows the caller window; with no patient it shows the call list.
+        /// same order, and shows the caller window; with no patient it shows the call list. Both
+        /// are shown on the thread that started KioskInterface, TaskTray's, which made them.
         /// </summary>
         private static void ShowPatients(ArrayList patients, string phoneNo)
         {
@@ -529,9 +532,7 @@ namespace TaskTrayApplication
             EventHandler handler = patients.Count > 0 ? showCallerData : showCallList;
             if (handler != null)
             {
-                Thread display = new Thread(new ThreadStart(delegate { handler(null, EventArgs.Empty); }));
-                display.SetApartmentState(ApartmentState.STA);
-                display.Start();
+                uiContext.Post(delegate { handler(null, EventArgs.Empty); }, null);
             }
         }
 
