@@ -236,7 +236,7 @@ namespace TaskTrayApplication
 
         private void bQuit_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
 
         private void lConfirmAppt_Click(object sender, EventArgs e)

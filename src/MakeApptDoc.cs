@@ -250,7 +250,7 @@ namespace TaskTrayApplication
 		{
             Application.UseWaitCursor = false;
             Application.DoEvents();
-            base.Dispose();
+            Close();
 		}
 
 		private void bConfirm_Click(object sender, System.EventArgs e)
@@ -334,19 +334,19 @@ namespace TaskTrayApplication
                                 {
                                     Form form1 = Application.OpenForms["CallerInformation"];
                                     // remote_Click is started on a new thread and this form is
-                                    // disposed right away, without waiting for it.
+                                    // closed right away, without waiting for it.
                                     Thread bw = new Thread(new ThreadStart(delegate
                                     {
                                         ((CallerInformation)form1).remote_Click(this);
                                     }));
                                     bw.Start();
-                                    base.Dispose();
+                                    Close();
                                 }
                                 catch
                                 {
                                     bookingMessage = new PopupMessage("errorMessage", "Please manually open the Vaccine Utility located at the bottom of Caller Details.", "An error occured!");
                                     bookingMessage.ShowDialog();
-                                    base.Dispose();
+                                    Close();
                                 }
                             }
                         }
