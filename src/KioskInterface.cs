@@ -361,6 +361,10 @@ namespace TaskTrayApplication
                 case "newPatient":
                     ArrayList found = ParsePatients(records, 0);
                     patientCreated = found.Count > 0;
+                    if (code != "getPtMedic")
+                    {
+                        searchMediExp = "";
+                    }
                     if (code != "newPatient" || found.Count > 0)
                     {
                         ShowPatients(found, code == "getPtMobil" ? szCallerPhoneNo : "");
