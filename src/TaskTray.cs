@@ -309,8 +309,9 @@ namespace TaskTrayApplication
         {
 
             // This handler is also handed to KioskInterface and can be raised off the UI thread,
-            // so it marshals onto callerWindow's thread.
-            if (callerWindow.InvokeRequired)
+            // so it marshals onto callerWindow's thread while the window has one: Mono reports
+            // InvokeRequired for a closed dialog too, whose handle is gone.
+            if (callerWindow.InvokeRequired && callerWindow.IsHandleCreated)
             {
                 DisplayPatients DisplayPatientMethod = new
                    DisplayPatients(_DisplayPatients);
