@@ -69,7 +69,7 @@ namespace TaskTrayApplication
             
             notifyIcon.Icon = Resources.AppIcon;
             
-            notifyIcon.Click += new EventHandler(ShowCallList);
+            notifyIcon.MouseClick += new MouseEventHandler(ShowCallList);
 
             notifyIcon.ContextMenu = new ContextMenu(new MenuItem[] { 
                 configMenuItem,notifyMenuItem, loadpatientMenuItem, exitMenuItem});
@@ -369,11 +369,10 @@ namespace TaskTrayApplication
         }
         private void ShowCallList(object sender, EventArgs e)
         {
-            // Mono raises Click with a plain EventArgs, so the button is read from the args only
-            // when they are MouseEventArgs. A right click returns early so only the tray context
-            // menu opens.
-            MouseButtons button = (e is MouseEventArgs) ? ((MouseEventArgs)e).Button : Control.MouseButtons;
-            if (button == MouseButtons.Right)
+            // Mono raises Click with a plain EventArgs, so this is wired to MouseClick, and the
+            // type is tested rather than cast. A right click returns early so only the tray
+            // context menu opens.
+            if (e is MouseEventArgs && ((MouseEventArgs)e).Button == MouseButtons.Right)
             {
                 return;
             }
