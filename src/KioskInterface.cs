@@ -320,7 +320,7 @@ namespace TaskTrayApplication
         /// runs on a thread of its own, since some open a dialog from it; this thread waits for it
         /// a while so that the next reply does not change tranType under it.
         /// </summary>
-        internal static void HandleMessage(string message)
+        private static void HandleMessage(string message)
         {
             if (message.Length < 12 || message[10] != '(')
             {
