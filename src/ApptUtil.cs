@@ -228,6 +228,9 @@ namespace TaskTrayApplication
 
                 }
             
+                // Refilling the grid raises no SelectionChanged under Mono, so the buttons are
+                // placed or hidden here for whatever the current cell now is.
+                dgApptHistory_SelectionChanged(null, EventArgs.Empty);
 
         }
 

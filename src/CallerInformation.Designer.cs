@@ -873,6 +873,12 @@ namespace TaskTrayApplication
 
                 try
                 {
+                    // The expiry searched for this Medicare number stays; any other is this patient's own.
+                    if (KioskInterface.searchMediExp.Length == 0 || KioskInterface.searchMediNo != this.pd.MedicareNo)
+                    {
+                        KioskInterface.searchMediNo = this.pd.MedicareNo;
+                        KioskInterface.searchMediExp = "";
+                    }
                     if(this.pd.MedicareNo.Length >= 10 && this.pd.MedicareExp.Length >= 10 && KioskInterface.searchMediExp.Length == 0)
                     {
                         string ExpYYYY = this.pd.MedicareExp.Substring(0, 4);
@@ -1545,7 +1551,9 @@ namespace TaskTrayApplication
 
                 if (NamePrinter != null && NamePrinter.Length > 0)
                 {
-                    pd.PrinterSettings.PrinterName = NamePrinter;
+                    // Mono throws on a name its printing system lacks; IsValid below then refuses it.
+                    try { pd.PrinterSettings.PrinterName = NamePrinter; }
+                    catch (Exception) { }
                     if (pd.PrinterSettings.IsValid)
                     {
                         PrinterValid = true;
@@ -1711,7 +1719,17 @@ namespace TaskTrayApplication
 
         private void bHelp_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://manuals.example/Caller_Identification_and_Appointment_Interface_User_Manual.pdf");
+            string manual = "https://manuals.example/Caller_Identification_and_Appointment_Interface_User_Manual.pdf";
+            try
+            {
+                System.Diagnostics.Process.Start(manual);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Mono cannot start a URL itself: the desktop's opener gets the address.
+                try { System.Diagnostics.Process.Start("xdg-open", manual); }
+                catch (System.ComponentModel.Win32Exception) { }
+            }
         }
 
         public void remote_Click(Object sender)
@@ -1793,7 +1811,7 @@ namespace TaskTrayApplication
         private void callerTranscript()
         {
             int iptPopulateIdx = 0;
-            if (pd.CallUUID != "")
+            if (pd != null && pd.CallUUID != "")
             {
                 string UUID = pd.CallUUID;
                 //Reset callUUID on all patients so no duplicate popups.

@@ -49,6 +49,7 @@ namespace TaskTrayApplication
         public static ArrayList CallList = new ArrayList();
         public static string szCallerPhoneNo = "";
         public static string searchMediExp = "";
+        public static string searchMediNo = "";
         public static ArrayList PatientDataList = new ArrayList();
         public static int selectedPatientIdx = 0;
         public static PatientData currentPatientData = null;
@@ -570,6 +571,7 @@ namespace TaskTrayApplication
 
         public static void RequestPatientOnMediCare(string medicareNo)
         {
+            searchMediNo = medicareNo;
             Send("getPtMedic", null, medicareNo, searchMediExp);
         }
 

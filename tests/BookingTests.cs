@@ -57,7 +57,7 @@ namespace BrareZo.Tests
             KioskInterface.telehealthFees = 0;
         }
 
-        static void Pump(Func<bool> condition)
+        internal static void Pump(Func<bool> condition)
         {
             DateTime until = DateTime.Now.AddSeconds(10);
             while (!condition() && DateTime.Now < until)
@@ -73,7 +73,7 @@ namespace BrareZo.Tests
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
-        static T Control<T>(Form form, string name)
+        internal static T Control<T>(Form form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }

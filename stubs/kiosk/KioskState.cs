@@ -431,7 +431,7 @@ namespace KioskStub
                     if (a.PatientId != patientId) continue;
                     if (a.Cancelled) canc.Add(a); else if (a.Start >= now) fut.Add(a); else past.Add(a);
                 }
-                fut.Sort((x, y) => x.Start.CompareTo(y.Start));
+                fut.Sort((x, y) => y.Start.CompareTo(x.Start));
                 past.Sort((x, y) => y.Start.CompareTo(x.Start));
                 canc.Sort((x, y) => y.Start.CompareTo(x.Start));
                 List<string> r = new List<string>();
