@@ -52,12 +52,12 @@ namespace TaskTrayApplication
                     case 3: NurseRequired = dataSplit[spot]; break;
                     case 4: isDefault = Int32.Parse(dataSplit[spot]); break;
                     case 5: paymentRequired = Int32.Parse(dataSplit[spot]); break;
-                    // Fees are held in cents, e.g. "45.5" becomes 4550.
-                    case 6: paymentFees = (int)(Convert.ToDouble(dataSplit[spot]) * 100); break;
+                    // Fees are held in cents, rounded, e.g. "45.5" becomes 4550 and "19.99" 1999.
+                    case 6: paymentFees = (int)Math.Round(Convert.ToDouble(dataSplit[spot]) * 100); break;
                     case 7: isTelehealth = Int32.Parse(dataSplit[spot]); break;
                     // The billing type comes before the telehealth fee in the record.
                     case 8: telehealthBillingType = Int32.Parse(dataSplit[spot]); break;
-                    case 9: telehealthFees = (int)(Convert.ToDouble(dataSplit[spot]) * 100); break;
+                    case 9: telehealthFees = (int)Math.Round(Convert.ToDouble(dataSplit[spot]) * 100); break;
                     case 10: lastVisitedMonths = Int32.Parse(dataSplit[spot]); break;
                     default: break;
                 }

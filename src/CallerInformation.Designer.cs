@@ -895,6 +895,8 @@ namespace TaskTrayApplication
                 KioskInterface.apptMobile = this.pd.MobilePhone;
 
                 KioskInterface.apptPatient = this.pd.Salutation + " " + this.pd.Name + " " + this.pd.Surname;
+                // A patient without a usable record number books against none, never the last one shown.
+                KioskInterface.apptPatientId = 0;
                 try
                 {
                     if (this.pd.RecordNo != "")
@@ -942,7 +944,7 @@ namespace TaskTrayApplication
                     }
                     
 
-                    if (this.pd.LastF2F == "" || (this.pd.LastF2F != "" && DateTime.Parse(this.pd.LastF2F) < DateTime.Now.AddYears(-1)))
+                    if (String.IsNullOrEmpty(this.pd.LastF2F) || DateTime.Parse(this.pd.LastF2F) < DateTime.Now.AddYears(-1))
                     {
                         this.ucLastF2F.lblFieldName.ForeColor= System.Drawing.Color.Red;
                         this.ucLastF2F.lblData.ForeColor = System.Drawing.Color.Red;
@@ -1046,6 +1048,10 @@ namespace TaskTrayApplication
                 this.ucMobile.lblData.Text = "";
                 this.ucLastVisited.lblData.Text = "";
                 this.ucMediCare.lblData.Text = "";
+                this.ucLastF2F.lblData.Text = "";
+                this.ucConcession.lblFieldName.Text = "Concession:";
+                this.ucConcession.lblData.Text = "";
+                szMedicareBarcode = "";
             }
         }
 
@@ -1590,6 +1596,8 @@ namespace TaskTrayApplication
 
             Point QRCodeLocation = new Point(0, -5);
             e.Graphics.DrawImage(QRCodeImage, QRCodeLocation);
+            QRCodeImage.Dispose();
+            qrCode.Dispose();
         }
 
         private void tbIncommingNumber_TextChanged(object sender, EventArgs e)

@@ -817,11 +817,11 @@ namespace TaskTrayApplication
                 Console.Write(e.ToString());
             }
 
-            // The reply is printed only when it is non-empty and holds at least one element or
+            // The reply is parsed only when it is non-empty and holds at least one element or
             // text node.
             if (!String.IsNullOrEmpty(returnValue) && ContainsHTMLElements(returnValue))
             {
-                Console.WriteLine(returnValue);
+                parseHtmlResponse(returnValue);
             }
         }
 
@@ -844,6 +844,8 @@ namespace TaskTrayApplication
             // The ptype is "3" for telehealth appointments (isTelehealth == 1) and "2" for all
             // others.
             postFields.Add("ptype", (KioskInterface.isTelehealth == 1) ? "3" : "2");
+            postFields.Add("sid", sid);
+            postFields.Add("sst", paymentSST);
             postFields.Add("mac", KioskInterface.sMAC);
             postFields.Add("room_name", KioskInterface.thRoomName);
 
@@ -867,8 +869,10 @@ namespace TaskTrayApplication
             string result = dormetorWebRequest(url, postFields);
 
             // The reply body is read as a plain integer after trimming surrounding whitespace, and
-            // only the value 1 sets the success flag. Any other number leaves the flag as it was.
-            int returnValue = Int32.Parse(result.Trim());
+            // only the value 1 sets the success flag. Any other reply, or none, leaves the flag as
+            // it was.
+            int returnValue;
+            Int32.TryParse(result.Trim(), out returnValue);
 
             if (returnValue == 1)
             {
@@ -1146,8 +1150,10 @@ namespace TaskTrayApplication
             string result = dormetorWebRequest(url, postFields);
 
             // The reply body is read as a plain integer after trimming surrounding whitespace, and
-            // only the value 1 sets the success flag. Any other number leaves the flag as it was.
-            int returnValue = Int32.Parse(result.Trim());
+            // only the value 1 sets the success flag. Any other reply, or none, leaves the flag as
+            // it was.
+            int returnValue;
+            Int32.TryParse(result.Trim(), out returnValue);
 
             if (returnValue == 1)
             {

@@ -57,8 +57,10 @@ namespace TaskTrayApplication
             this.dgPatientSearch.DataSource = this.patientDataTable;
             this.dgPatientSearch.Columns[0].FillWeight = 40;
 
-            // System.Timers.Timer fires on a thread-pool thread, not the UI thread, so results
-            // come back through PopulateSearchPtList, which marshals with Invoke.
+            // The timer fires on this form's thread, so processSearch reads the controls there.
+            // Results come back on the kiosk's thread through PopulateSearchPtList, which
+            // marshals with Invoke.
+            searchTimer.SynchronizingObject = this;
             searchTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.processSearch);
             // Debounce: a search is sent only after typing pauses for this long.
             searchTimer.Interval = 500; // 500 milliseconds (half second) 
@@ -92,8 +94,8 @@ namespace TaskTrayApplication
         }
         private void bConfirm_Click(object sender, EventArgs e)
         {
-            // If item selected from list use that
-            if (patientDataTable.Rows.Count > 0) {
+            // If item selected from list use that, unless a phone or Medicare number was entered
+            if (patientDataTable.Rows.Count > 0 && tbMobile.Text.Length != 10 && tbMediCareNo.Text.Length != 10) {
                 this.dgPatientSearch_DoubleClick(null, null);
                 return;
             }

@@ -797,14 +797,17 @@ namespace TaskTrayApplication
             {
                 if (KioskInterface.AvaliableDayList.Length != 0)
                 {
-                    // Every later entry earlier than element 0 is overwritten with element 0. The
-                    // first available date shown and the date selected are always element 0.
+                    // A later entry earlier than element 0 is swapped with it, so element 0 ends as
+                    // the earliest day. The first available date shown and the date selected are
+                    // always element 0.
                     DateTime minDate = KioskInterface.AvaliableDayList[0];
                     for (int i = 1; i < KioskInterface.AvaliableDayList.Length; i++)
                     {
                         if (KioskInterface.AvaliableDayList[i] < minDate)
                         {
+                            KioskInterface.AvaliableDayList[0] = KioskInterface.AvaliableDayList[i];
                             KioskInterface.AvaliableDayList[i] = minDate;
+                            minDate = KioskInterface.AvaliableDayList[0];
                         }
                     }
 
@@ -950,7 +953,7 @@ namespace TaskTrayApplication
                 KioskInterface.apptDate = selectedDateString;
                 KioskInterface.apptTime = "";
             }
-            else
+            else if (!busyWithCall)
             {
                 bookingMessage = new PopupMessage("errorMessage", "Please select a valid appointment type.", "Appointment Type.");
                 bookingMessage.ShowDialog();
@@ -1044,6 +1047,7 @@ namespace TaskTrayApplication
                     cbType.DropDownWidth = maxWidth > 250 + this.Width ? 250 + this.Width : maxWidth;
                 }
             }
+            g.Dispose();
         }
 
         private void clearFields()
@@ -1057,7 +1061,9 @@ namespace TaskTrayApplication
             lFirstOpen.Visible = false;
             lFirstOpenInfo.Visible = false;
             mcDate.BoldedDates = new DateTime[0];
+            busyWithCall = true;
             mcDate.SelectionStart = DateTime.Today;
+            busyWithCall = false;
         }
 
         // Creates a dictionary with all appt types pertaining to a location.

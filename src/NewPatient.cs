@@ -89,7 +89,7 @@ namespace TaskTrayApplication
                 }
                 catch (Exception ex)
                 {
-                    // A code that is not a number: the check has not passed.
+                    // A check that could not run has not passed.
                 }
                 if (!ok)
                 {

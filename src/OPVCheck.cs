@@ -95,14 +95,21 @@ namespace TaskTrayApplication
         }
         /// <summary>
         /// The web call and the timer both close the form from threads other than the UI thread, so
-        /// the close is marshalled through Invoke when required.
+        /// the close is marshalled through Invoke when required. A reply that comes after the
+        /// timer finds the dialog closed and its handle gone, and has nothing left to close.
         /// </summary>
         private void closeDialog(object sender, EventArgs e)
         {
             if (this.InvokeRequired)
             {
                 DelcloseDialog method = new DelcloseDialog(_DelcloseDialog);
-                this.Invoke(method);
+                try
+                {
+                    this.Invoke(method);
+                }
+                catch (InvalidOperationException)
+                {
+                }
             }
             else
             {
@@ -154,13 +161,19 @@ namespace TaskTrayApplication
             {
                 this.doWebCall();
             });
+            // With the handle made first, a reply faster than ShowDialog is closed through the
+            // dialog's own loop.
+            IntPtr handle = this.Handle;
             opvThread.Start();
             // This must follow Start, because ShowDialog blocks this thread until closeDialog
             // runs.
             this.ShowDialog();
+            // Stopped, this check's timer cannot close a later check's dialog.
+            webCallTimer.Stop();
 
-            // A code that is not an integer makes int.Parse throw here.
-            if (code != null && code.Length > 0 && int.Parse(code) == 0)
+            // A code that is not an integer counts as not passed.
+            int result;
+            if (code != null && code.Length > 0 && int.TryParse(code, out result) && result == 0)
             {
                 return true;
             }

@@ -85,8 +85,11 @@ namespace TaskTrayApplication
                 RecordNo = "";
                 Salutation = "";
                 Name = "";
+                PreferredName = "";
                 Surname = "";
                 Gender = "";
+                GenderIdentity = "";
+                Pronouns = "";
                 DOB = "";
                 Address = "";
                 Email = "";
@@ -127,13 +130,15 @@ namespace TaskTrayApplication
                             case 15: MedicareExp = dataSplit[15]; break;
                             case 16: patientStatus = dataSplit[16]; break;
                             // Field 17 packs the concession card as parts joined by "<<BREAK>>".
-                            // If a part is missing, the catch below ends parsing, so Email and
-                            // later fields stay as set before.
-                            case 17: setConcessionCardDetails(dataSplit[17]); break;
+                            // If a part is missing, the card stays incomplete and parsing goes on
+                            // with Email.
+                            case 17:
+                                try { setConcessionCardDetails(dataSplit[17]); }
+                                catch (Exception) { }
+                                break;
                             case 18: Email = dataSplit[18]; break;
 
-                            // Fields 19 to 23 appear only in longer records. PreferredName,
-                            // Pronouns and GenderIdentity are assigned only here.
+                            // Fields 19 to 23 appear only in longer records.
                             case 19: PreferredName = dataSplit[spot]; break;  
                             case 20: Pronouns = dataSplit[spot]; break;     
                             case 21: GenderIdentity = dataSplit[spot]; break;

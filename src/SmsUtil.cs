@@ -254,7 +254,7 @@ namespace TaskTrayApplication
                         // The request is one ASCII line of pipe-separated fields closed by CR LF.
                         // A pipe inside a name or phone value would shift every field after it.
                         // Non-ASCII characters in names are sent as '?' by Encoding.ASCII.
-                        byte[] bytes = Encoding.ASCII.GetBytes("setPtCnsnt(" + pd.MobilePhone.Trim() + "|" + pd.ID + "|" + pd.Salutation + " " + pd.Name + " " + pd.Surname + "|" + DateTime.Parse(pd.DOB).ToString("dd-MM-yyyy") + "|" + cbALLSMS.SelectedIndex + "|" + item1 + "|" + item2 + "|" + item3 + "|" + item3 + "|" + item4 + "|" + item5 + "|" + "CallerID" + ")\r\n");
+                        byte[] bytes = Encoding.ASCII.GetBytes("setPtCnsnt(" + pd.MobilePhone.Trim() + "|" + pd.ID + "|" + pd.Salutation + " " + pd.Name + " " + pd.Surname + "|" + DateTime.Parse(pd.DOB).ToString("dd-MM-yyyy") + "|" + cbALLSMS.SelectedIndex + "|" + item1 + "|" + item2 + "|" + item3 + "|" + item4 + "|" + item5 + "|" + "CallerID" + ")\r\n");
 
                         KioskInterface.SetPatientSMSConsent(new System.EventHandler(displaysetConsentResults), bytes);
                     }
@@ -484,11 +484,11 @@ namespace TaskTrayApplication
             {
                 try
                 {
-                    // The grid row index is used as an index into PatientMsgs. This holds only
-                    // while the table rows are added in list order, one per message. The "No
-                    // Messages Sent" row appears only when the list is empty, and the Count check
-                    // above keeps that case out.
-                    string[] strItems = (string[])KioskInterface.PatientMsgs[dgPatientMessages.CurrentCell.RowIndex];
+                    // The table rows are added in list order, one per message, so the row's place
+                    // in the table, not in the grid, which the user may have sorted, indexes
+                    // PatientMsgs. The "No Messages Sent" row appears only when the list is empty,
+                    // and the Count check above keeps that case out.
+                    string[] strItems = (string[])KioskInterface.PatientMsgs[patientMessageTable.Rows.IndexOf(((DataRowView)dgPatientMessages.CurrentRow.DataBoundItem).Row)];
 
 
                     // A reply date of "0000-00-00" marks a message with no reply. Field 1 is the
@@ -664,7 +664,7 @@ namespace TaskTrayApplication
                         //Method is set up to take in a complete string with tags provided.
                         //Replaces all tags with patient information.
                         //Outputs the new string to the Text box for SMSText.
-                        rtbSMSText.Text = newSelected.Replace("<PtTitle>", pd.Salutation).Replace("<PtFirstName>", pd.Name).Replace("<PtLastName>", pd.Surname).Replace("<PtPrefName>", pd.PreferredName).Replace("<PtFullName>", pd.Salutation + " " + pd.Name + " " + pd.Surname).Replace("<PtDOB>", pd.DOB).Replace("<RegularDoctor>", pd.DrLastVisited).Replace(". ", ". " + Environment.NewLine).Replace(", ", ", " + Environment.NewLine).Replace("<ClinicName>", ((LocationData)KioskInterface.LocationDataList[0]).Name).Replace("<Todaysdate>", DateTime.Today.Date.ToString());
+                        rtbSMSText.Text = newSelected.Replace("<PtTitle>", pd.Salutation).Replace("<PtFirstName>", pd.Name).Replace("<PtLastName>", pd.Surname).Replace("<PtPrefName>", pd.PreferredName).Replace("<PtFullName>", pd.Salutation + " " + pd.Name + " " + pd.Surname).Replace("<PtDOB>", pd.DOB).Replace("<RegularDoctor>", pd.DrLastVisited).Replace(". ", ". " + Environment.NewLine).Replace(", ", ", " + Environment.NewLine).Replace("<ClinicName>", ((LocationData)KioskInterface.LocationDataList[0]).Name).Replace("<Todaysdate>", DateTime.Today.ToShortDateString());
                     }
 
                 }
@@ -695,9 +695,11 @@ namespace TaskTrayApplication
                 }
                 catch (Exception ex)
                 {
-
+                    // Nothing was sent: the form stays open with the text.
+                    smsUtilPopup = new PopupMessage("smsUtil", "The SMS could not be sent.", "SMS Text");
+                    smsUtilPopup.ShowDialog();
+                    return;
                 }
-                // The form closes whether or not the send call threw.
                 this.Close();
             }
 

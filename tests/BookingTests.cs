@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -68,9 +69,31 @@ namespace BrareZo.Tests
             Assert.True(condition(), "timed out");
         }
 
-        static void Click(Form form, string handler)
+        internal static void Click(Form form, string handler)
         {
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Closes each popup as it appears, until the timer is stopped.
+        /// </summary>
+        internal static System.Windows.Forms.Timer ClosePopups()
+        {
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer();
+            closer.Interval = 100;
+            closer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is PopupMessage)
+                    {
+                        open.Close();
+                        break;
+                    }
+                }
+            };
+            closer.Start();
+            return closer;
         }
 
         internal static T Control<T>(Form form, string name)
@@ -157,6 +180,47 @@ namespace BrareZo.Tests
         }
 
         [Fact]
+        public void TheFirstAvailableDateIsTheEarliestDayOfTheCalendar()
+        {
+            // Without locations or a patient the form asks the kiosk nothing of its own.
+            System.Collections.ArrayList locations = KioskInterface.LocationDataList;
+            KioskInterface.LocationDataList = null;
+            KioskInterface.currentPatientData = null;
+            MakeApptDoc form = new MakeApptDoc();
+            KioskInterface.LocationDataList = locations;
+            System.Windows.Forms.Timer closer = ClosePopups();
+            KioskInterface.AvaliableDayList = new DateTime[] { Weekday(9), Weekday(2), Weekday(5) };
+            form.GetType().GetMethod("populateCalendar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+            closer.Stop();
+            Assert.Equal(Weekday(2).ToString("dd-MM-yyyy"), Control<Label>(form, "lFirstOpenInfo").Text);
+            Assert.Equal(Weekday(2), Control<MonthCalendar>(form, "mcDate").SelectionStart);
+            Assert.Equal(3, Control<MonthCalendar>(form, "mcDate").BoldedDates.Length);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void ThePortalSessionPageIsReadAndAFailedEmailUpdateIsNoSuccess()
+        {
+            KioskFixture.Call(cb => KioskInterface.RequestLocations(cb));
+            PaymentTyro.createWebRequest(new Dictionary<string, string>() { { "Amount", "80" } }, "test");
+            Assert.Equal("Tyro checkout is not available in the stand-in", PaymentTyro.paymentSessionStoredError);
+
+            string fixtureUrl = TaskTrayApplication.Properties.Settings.Default.WebServiceURL;
+            try
+            {
+                TaskTrayApplication.Properties.Settings.Default.WebServiceURL = "http://127.0.0.1:" + KioskFixture.FreePort();
+                PaymentTyro.updatePatientEmailAdd("", "emily@example.com");
+                PaymentBambora.updatePatientEmailAdd("", "emily@example.com");
+            }
+            finally
+            {
+                TaskTrayApplication.Properties.Settings.Default.WebServiceURL = fixtureUrl;
+            }
+            Assert.False(PaymentTyro.emailupdatesuccess);
+            Assert.False(PaymentBambora.emailupdatesuccess);
+        }
+
+        [Fact]
         public void MoveApptMovesToAFreeSlotAndReloadsWhenItIsTaken()
         {
             DateTime from = Weekday(33);
@@ -167,20 +231,7 @@ namespace BrareZo.Tests
             int apptId = KioskInterface.apptBookedId;
 
             // Popups the move opens are closed as they appear.
-            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer();
-            closer.Interval = 100;
-            closer.Tick += delegate
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open is PopupMessage)
-                    {
-                        open.Close();
-                        break;
-                    }
-                }
-            };
-            closer.Start();
+            System.Windows.Forms.Timer closer = ClosePopups();
 
             MoveAppt form = new MoveAppt(Listed(apptId, false));
             form.Show();

@@ -47,6 +47,64 @@ namespace BrareZo.Tests
         }
 
         [Fact]
+        public void A_call_transcript_is_linked_to_the_patient_the_desk_confirms()
+        {
+            CallerInformation form = new CallerInformation();
+            LookUp("0412345678");
+            ArrayList patients = new ArrayList(kiosk.PatientList);
+            ((PatientData)patients[0]).CallUUID = "call-confirmed";
+            Timer picker = new Timer();
+            picker.Interval = 100;
+            picker.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is PopupMessage)
+                    {
+                        PopupMessageTests.Find<ListBox>(open, "lbNames").SelectedIndex = 1;
+                        BookingTests.Click(open, "bOK_Click");
+                        break;
+                    }
+                }
+            };
+            picker.Start();
+            form.Populate(patients);
+            picker.Stop();
+            KioskFixture.Wait(() => kiosk.Server.State.Transcripts.ContainsKey(1002));
+            Assert.Contains("call-confirmed", kiosk.Server.State.Transcripts[1002]);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void A_patient_without_a_record_number_is_booked_for_no_one()
+        {
+            CallerInformation form = new CallerInformation();
+            LookUp("0412345678");
+            ArrayList patients = new ArrayList(kiosk.PatientList);
+            patients.Add(new PatientData("1009|2123456701||Ms|Ann|Lee|F|1990-01-01|1 Main St||0400000000"));
+            form.Populate(patients);
+            Assert.Equal(5001, KioskInterface.apptPatientId);
+            form.PopulateFields(2);
+            Assert.Equal(0, KioskInterface.apptPatientId);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void A_Medicare_card_entered_after_a_name_search_is_looked_up()
+        {
+            LoadPatient form = new LoadPatient();
+            KioskFixture.Call(cb => KioskInterface.RequestSearchPatient(cb, "smith", "SN"));
+            form._DelPopulateSearchPtList();
+            int shown = kiosk.CallerDataShown;
+            BookingTests.Control<TextBox>(form, "tbMediCareMonth").Text = "05";
+            BookingTests.Control<TextBox>(form, "tbMediCareNo").Text = "6123450181";
+            BookingTests.Control<TextBox>(form, "tbMediCareYear").Text = "2030";
+            KioskFixture.Wait(() => kiosk.CallerDataShown == shown + 1);
+            Assert.Equal("Chen", ((PatientData)kiosk.PatientList[0]).Surname);
+            form.Dispose();
+        }
+
+        [Fact]
         public void Each_patient_shows_their_own_Medicare_expiry_unless_it_was_searched_for()
         {
             CallerInformation form = new CallerInformation();

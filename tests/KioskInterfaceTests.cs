@@ -182,7 +182,7 @@ namespace BrareZo.Tests
             Assert.Equal("Line one\nline two", before[2]);
             Assert.Equal("0000-00-00", before[4]);
 
-            byte[] request = Encoding.ASCII.GetBytes("setPtCnsnt(0456789012|1006|Ms Emily Chen|30-07-1995|2|0|1|1|1|0|1|CallerID)\r\n");
+            byte[] request = Encoding.ASCII.GetBytes("setPtCnsnt(0456789012|1006|Ms Emily Chen|30-07-1995|2|0|1|1|0|1|CallerID)\r\n");
             KioskFixture.Call(cb => KioskInterface.SetPatientSMSConsent(cb, request));
             Assert.True(KioskInterface.PatientConesntUpdateResults);
             KioskFixture.Call(cb => KioskInterface.RequestPatientSMSConsent(cb, 1006, "0456789012"));

@@ -49,6 +49,9 @@ namespace BrareZo.Tests
             Assert.Equal("17-05-2024", new RecallData("3|2024-05-17|Skin check|Main|Dr Jones)").sDueDate);
             Assert.Equal("Dr Jones", new RecallData("3|2024-05-17|Skin check|Main|Dr Jones)").sDoctorName);
             Assert.Equal(4550, new ApptTypeData("4|Paid|15|0|0|1|45.5|0|0|0|0").paymentFees);
+            ApptTypeData cents = new ApptTypeData("5|Telehealth|15|0|0|1|19.99|1|0|4.35|0");
+            Assert.Equal(1999, cents.paymentFees);
+            Assert.Equal(435, cents.telehealthFees);
         }
     }
 }

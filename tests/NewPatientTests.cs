@@ -1,4 +1,9 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using TaskTrayApplication;
 using Xunit;
@@ -73,6 +78,64 @@ namespace BrareZo.Tests
             Assert.Contains("check digit", refusal);
             Assert.False(Found("Quarry"));
             Assert.False(sent);
+        }
+
+        /// <summary>
+        /// Points the web services at a port that answers each request with body, or, with null,
+        /// takes the connection and never answers.
+        /// </summary>
+        static TcpListener Serve(string body)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            if (body != null)
+            {
+                listener.BeginAcceptTcpClient(delegate (IAsyncResult result)
+                {
+                    using (TcpClient client = listener.EndAcceptTcpClient(result))
+                    {
+                        NetworkStream stream = client.GetStream();
+                        stream.Read(new byte[4096], 0, 4096);
+                        byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: " + body.Length + "\r\n\r\n" + body);
+                        stream.Write(reply, 0, reply.Length);
+                    }
+                }, null);
+            }
+            TaskTrayApplication.Properties.Settings.Default.WebServiceURL = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+            return listener;
+        }
+
+        [Fact]
+        public void ACheckPassesOnlyOnItsOwnReplyOfCodeZero()
+        {
+            string fixtureUrl = TaskTrayApplication.Properties.Settings.Default.WebServiceURL;
+            OPVCheck check = new OPVCheck();
+            check.name = "Emily";
+            check.surname = "Chen";
+            check.DOB = "1995-07-30";
+            check.medicare = "6123450181";
+            try
+            {
+                TcpListener server = Serve("Checked\nnone");
+                Assert.False(check.ExecuteCheck());
+                server.Stop();
+
+                // A quick pass, then a check with no reply: it waits its own five seconds.
+                TaskTrayApplication.Properties.Settings.Default.WebServiceURL = fixtureUrl;
+                Assert.True(check.ExecuteCheck());
+                Thread.Sleep(2000);
+                server = Serve(null);
+                DateTime start = DateTime.Now;
+                Assert.False(check.ExecuteCheck());
+                Assert.True(DateTime.Now - start > TimeSpan.FromSeconds(4));
+                server.Stop();
+                Thread worker = (Thread)typeof(OPVCheck).GetField("opvThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(check);
+                BookingTests.Pump(() => !worker.IsAlive);
+            }
+            finally
+            {
+                TaskTrayApplication.Properties.Settings.Default.WebServiceURL = fixtureUrl;
+            }
         }
 
         [Fact]

@@ -613,13 +613,13 @@ namespace KioskStub
             lock (Sync) { string[] c; return Consent.TryGetValue(patientId, out c) ? string.Join("|", c) : "2|1|1|1|0|0"; }
         }
 
-        // setPtCnsnt(mobile|patientId|name|dd-MM-yyyy|allSms|clinical|callback|appointment|appointment|campaigns|patientOnly|source)
+        // setPtCnsnt(mobile|patientId|name|dd-MM-yyyy|allSms|clinical|callback|appointment|campaigns|patientOnly|source)
         public bool SetConsent(string[] a)
         {
             lock (Sync)
             {
-                if (a.Length < 11 || FindPatient(Int(a[1])) == null) return false;
-                Consent[Int(a[1])] = new[] { Int(a[4]).ToString(), Int(a[5]).ToString(), Int(a[6]).ToString(), Int(a[7]).ToString(), Int(a[9]).ToString(), Int(a[10]).ToString() };
+                if (a.Length < 10 || FindPatient(Int(a[1])) == null) return false;
+                Consent[Int(a[1])] = new[] { Int(a[4]).ToString(), Int(a[5]).ToString(), Int(a[6]).ToString(), Int(a[7]).ToString(), Int(a[8]).ToString(), Int(a[9]).ToString() };
                 return true;
             }
         }
