@@ -78,10 +78,6 @@ namespace TaskTrayApplication
                 check.gender = cbGender.Text;
                 check.medicare = tbMediCareNo.Text.Trim();
                 check.medicareline = tbMediCareLine.Text.Trim();
-                // The check closes its dialog from its worker thread. With the handle made first,
-                // that close waits for the dialog's loop; a reply faster than ShowDialog would
-                // otherwise close, and so dispose, the form before it shows.
-                IntPtr handle = check.Handle;
                 bool ok = false;
                 try
                 {
