@@ -39,27 +39,27 @@ namespace TaskTrayApplication
 
             // The trimming runs on the whole row before splitting, so only the last field loses a
             // trailing ')', ',', CR or LF.
-            string[] lines = Data.TrimEnd(')', ',', '\r', '\n').Split('|');
+            string[] fields = Data.TrimEnd(')', ',', '\r', '\n').Split('|');
 
-            for (int i = 0; i < lines.Length; i++)
+            for (int i = 0; i < fields.Length; i++)
             {
                 switch (i)
                 {
                     case 0:
-                        this.ID = lines[i];
+                        this.ID = fields[i];
                         break;
                     case 1:
-                        this.DoctorName = lines[i];
+                        this.DoctorName = fields[i];
                         break;
                     case 2:
-                        this.Location = lines[i];
+                        this.Location = fields[i];
                         break;
                     case 3:
                         try
                         {
                             // The expected form is, for example, "05-03-2024 02:30 PM" with a
                             // 12-hour clock. If parsing fails, Date keeps default(DateTime).
-                            this.Date = DateTime.ParseExact(lines[i], "dd-MM-yyyy hh:mm tt", System.Globalization.CultureInfo.GetCultureInfo("en-AU"));
+                            this.Date = DateTime.ParseExact(fields[i], "dd-MM-yyyy hh:mm tt", System.Globalization.CultureInfo.GetCultureInfo("en-AU"));
                         }
                         catch (Exception ex)
                         {
@@ -67,10 +67,10 @@ namespace TaskTrayApplication
                         }
                         break;
                     case 4:
-                        this.Type = lines[i];
+                        this.Type = fields[i];
                         break;
                     case 5:
-                        string tempStatus = lines[i];
+                        string tempStatus = fields[i];
                         // Any text containing "future" or "past", in any case, is turned into
                         // "Future" or "Past". Other text is kept as it is.
                         if (tempStatus.ToLower().Contains("future")) tempStatus = "Future";
@@ -78,22 +78,22 @@ namespace TaskTrayApplication
                         this.Status = tempStatus;
                         break;
                     case 6:
-                        this.paymentStatus = lines[i];
+                        this.paymentStatus = fields[i];
                         break;
                     case 7:
-                        this.paymentType = lines[i];
+                        this.paymentType = fields[i];
                         break;
                     case 8:
-                        this.cardNumber = lines[i];
+                        this.cardNumber = fields[i];
                         break;
                     case 9:
-                        this.cardName = lines[i];
+                        this.cardName = fields[i];
                         break;
                     case 10:
-                        this.cardExp = lines[i];
+                        this.cardExp = fields[i];
                         break;
                     case 11:
-                        this.cardType = lines[i];
+                        this.cardType = fields[i];
                         break;
                
                 }

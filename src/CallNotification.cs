@@ -212,9 +212,9 @@ namespace TaskTrayApplication
             // the placeholder would try to load a patient.
             if (!clickedLabel.Text.ToString().Equals("\r\nNo outstanding callers."))
             {
-                int itempNo = int.Parse( clickedLabel.Tag.ToString());
+                int callIndex = int.Parse( clickedLabel.Tag.ToString());
                 // The patient is loaded for both mouse buttons, before the branch.
-                KioskInterface.loadPatient(itempNo);
+                KioskInterface.loadPatient(callIndex);
                 // The cast holds because Click raised by the mouse carries MouseEventArgs.
                 System.Windows.Forms.MouseEventArgs me = (System.Windows.Forms.MouseEventArgs)e;
                 if (me.Button == MouseButtons.Left)
@@ -232,7 +232,7 @@ namespace TaskTrayApplication
                 {
                     try
                     {
-                        tCallData callData = (tCallData)(KioskInterface.CallList.ToArray()[itempNo]);
+                        tCallData callData = (tCallData)(KioskInterface.CallList.ToArray()[callIndex]);
                         // Copies the name as "Surname, Name". A call with no matched patient
                         // throws here, and the catch turns that into no copy.
                         string textToCopy = ((PatientData)callData.PatientDataList[0]).Surname + ", " + ((PatientData)callData.PatientDataList[0]).Name;

@@ -1274,20 +1274,20 @@ namespace TaskTrayApplication
                 PatientData pdTemp = (PatientData)(this.PatientList[KioskInterface.selectedPatientIdx]);
                 if (pdTemp.GeneralNotes.Length > 0 || pdTemp.NeedLongAppt.StartsWith("1") || pdTemp.ApptReminderNotes.Length > 0)
                 {
-                    string searchStr = "";
+                    string notes = "";
                     if (pdTemp.GeneralNotes.Length > 0)
                     {
-                        searchStr += pdTemp.GeneralNotes + "\r\n\r\n";
+                        notes += pdTemp.GeneralNotes + "\r\n\r\n";
                     }
                     if(pdTemp.ApptReminderNotes.Length > 0)
                     {
-                        searchStr += pdTemp.ApptReminderNotes + "\r\n\r\n";
+                        notes += pdTemp.ApptReminderNotes + "\r\n\r\n";
                     }
                     if (pdTemp.NeedLongAppt.StartsWith("1"))
                     {
-                        searchStr += "A long appointment has been recommended for this patient.\r\n\r\n";
+                        notes += "A long appointment has been recommended for this patient.\r\n\r\n";
                     }
-                    patientNotes = new PopupMessage("patientNotes", searchStr, "Patient Notes");
+                    patientNotes = new PopupMessage("patientNotes", notes, "Patient Notes");
                     patientNotes.ShowDialog();
                 }
                 Application.UseWaitCursor = true;
@@ -1533,17 +1533,17 @@ namespace TaskTrayApplication
             this.focusLabel2();
             if (this.szMedicareBarcode.Length > 10)
             {
-                System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
-                pd.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.PrintQRCode);
+                System.Drawing.Printing.PrintDocument printDoc = new System.Drawing.Printing.PrintDocument();
+                printDoc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.PrintQRCode);
                 bool PrinterValid = false;
                 String NamePrinter = "";
                 try
                 {
-                    Microsoft.Win32.RegistryKey rkHere = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\DormeTor Caller ID");
-                    if (rkHere != null)
+                    Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\DormeTor Caller ID");
+                    if (key != null)
                     {
-                        NamePrinter = rkHere.GetValue("PrinterName").ToString();
-                        rkHere.Close();
+                        NamePrinter = key.GetValue("PrinterName").ToString();
+                        key.Close();
                     }
                 }
                 catch (Exception eTemp)
@@ -1558,23 +1558,23 @@ namespace TaskTrayApplication
                 if (NamePrinter != null && NamePrinter.Length > 0)
                 {
                     // Mono throws on a name its printing system lacks; IsValid below then refuses it.
-                    try { pd.PrinterSettings.PrinterName = NamePrinter; }
+                    try { printDoc.PrinterSettings.PrinterName = NamePrinter; }
                     catch (Exception) { }
-                    if (pd.PrinterSettings.IsValid)
+                    if (printDoc.PrinterSettings.IsValid)
                     {
                         PrinterValid = true;
-                        pd.Print();
+                        printDoc.Print();
                     }
                 }
 
                 if (PrinterValid == false)
                 {
-                    System.Windows.Forms.PrintDialog pdMy = new System.Windows.Forms.PrintDialog();
-                    pdMy.Document = pd;
-                    pdMy.UseEXDialog = true;
-                    if (pdMy.ShowDialog() == DialogResult.OK)
+                    System.Windows.Forms.PrintDialog printDialog = new System.Windows.Forms.PrintDialog();
+                    printDialog.Document = printDoc;
+                    printDialog.UseEXDialog = true;
+                    if (printDialog.ShowDialog() == DialogResult.OK)
                     {
-                        pd.Print();
+                        printDoc.Print();
                     }
                 }
             }
@@ -1831,13 +1831,13 @@ namespace TaskTrayApplication
                 //Needs confirmation
                 if (PatientList.Count > 1)
                 {
-                    List<string> searchStr = new List<string>();
+                    List<string> patientNames = new List<string>();
                     foreach(PatientData pdTemp in PatientList)
                     {
-                        searchStr.Add(pdTemp.Name +" "+ pdTemp.Surname);
+                        patientNames.Add(pdTemp.Name +" "+ pdTemp.Surname);
                     }
 
-                    var array = searchStr.ToArray();
+                    var array = patientNames.ToArray();
                     confirmPatient = new PopupMessage("confirmPatient", array, "Please Confirm Patient");
                     
                     var dialogResult = confirmPatient.ShowDialog();

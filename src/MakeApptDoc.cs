@@ -187,10 +187,10 @@ namespace TaskTrayApplication
 
                     if (KioskInterface.LocationDataList != null)
                     {
-                        foreach (LocationData dr in KioskInterface.LocationDataList)
+                        foreach (LocationData location in KioskInterface.LocationDataList)
                         {
-                            cbLocation.Items.Add(dr.Name);
-                            if (DefLocation == dr.Name)
+                            cbLocation.Items.Add(location.Name);
+                            if (DefLocation == location.Name)
                             {
                                 index = i;
                             }
@@ -332,14 +332,14 @@ namespace TaskTrayApplication
                             {
                                 try
                                 {
-                                    Form form1 = Application.OpenForms["CallerInformation"];
+                                    Form callerWindow = Application.OpenForms["CallerInformation"];
                                     // remote_Click is started on a new thread and this form is
                                     // closed right away, without waiting for it.
-                                    Thread bw = new Thread(new ThreadStart(delegate
+                                    Thread remoteThread = new Thread(new ThreadStart(delegate
                                     {
-                                        ((CallerInformation)form1).remote_Click(this);
+                                        ((CallerInformation)callerWindow).remote_Click(this);
                                     }));
-                                    bw.Start();
+                                    remoteThread.Start();
                                     Close();
                                 }
                                 catch
@@ -539,13 +539,13 @@ namespace TaskTrayApplication
                         {
                             for (int i = 0; i < KioskInterface.LocationDataList.Count; i++)
                             {
-                                int pdLocationId = ((LocationData)KioskInterface.LocationDataList[i]).ID;
+                                int locationId = ((LocationData)KioskInterface.LocationDataList[i]).ID;
                                 int docLocationId = data.Location;
                                 int currLocationId = ((LocationData)KioskInterface.LocationDataList[cbLocation.SelectedIndex]).ID;
 
                                 // Only a location other than the current one counts. A match at
                                 // the current location falls through to the normal doctor listing.
-                                if(pdLocationId.Equals(docLocationId) && !pdLocationId.Equals(currLocationId))
+                                if(locationId.Equals(docLocationId) && !locationId.Equals(currLocationId))
                                 {
                                     index = i;
                                     hasDLocation = true;
@@ -929,8 +929,8 @@ namespace TaskTrayApplication
                         Application.DoEvents();
                         // The wait cursor is reset by a background thread after a fixed 15
                         // seconds. The getSDocSch reply in _PopulateFields can clear it sooner.
-                        Thread uw = new Thread(new ThreadStart(loadingMouse));
-                        uw.Start();
+                        Thread waitCursorThread = new Thread(new ThreadStart(loadingMouse));
+                        waitCursorThread.Start();
 
                         if (mcDate.SelectionStart == DateTime.Today)
                         {
@@ -1013,13 +1013,13 @@ namespace TaskTrayApplication
             cbLocation.Items.Clear();
             if (KioskInterface.LocationDataList != null)
             {
-                foreach (LocationData dr in KioskInterface.LocationDataList)
+                foreach (LocationData location in KioskInterface.LocationDataList)
                 {
-                    if (dr.Name == DefLocation)
+                    if (location.Name == DefLocation)
                     {
                         index = i;
                     }
-                    cbLocation.Items.Add(dr.Name);
+                    cbLocation.Items.Add(location.Name);
                     i++;
                 }
                 // With no name match, index stays 0 and the first location is chosen. Setting the

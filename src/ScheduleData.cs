@@ -18,16 +18,16 @@ namespace TaskTrayApplication
         {
             // Only the part after the first '|' is kept as the doctor list; further '|' segments
             // are dropped.
-            string[] Temp = Data.Split(new char[] { '|' });
-            if (Temp.Length < 2) return;
+            string[] segments = Data.Split(new char[] { '|' });
+            if (segments.Length < 2) return;
 
             // The first segment must hold at least three '-' parts, as in "0900-15-1", or indexing
             // throws.
-            string[] Temp2 = Temp[0].Split(new char[] { '-' });
-            Timeslot = Temp2[0];
-            Duration = Temp2[1];
-            ApptBook = Temp2[2];
-            DoctorIDList = Temp[1].TrimEnd(new char[] { ')', ',', '\r', '\n' });
+            string[] slotParts = segments[0].Split(new char[] { '-' });
+            Timeslot = slotParts[0];
+            Duration = slotParts[1];
+            ApptBook = slotParts[2];
+            DoctorIDList = segments[1].TrimEnd(new char[] { ')', ',', '\r', '\n' });
         }
     }
 }

@@ -232,29 +232,29 @@ namespace TaskTrayApplication
                 {
                     // -1 means "no radio button chosen". The check before the send refuses to
                     // build the request while any of the four categories is still -1.
-                    int item1 = -1;
-                    int item2 = -1;
-                    int item3 = -1;
-                    int item4 = -1;
-                    int item5 = -1;
+                    int clinRemind = -1;
+                    int callback = -1;
+                    int apptRemind = -1;
+                    int campaigns = -1;
+                    int patientOnly = -1;
 
-                    if (rb1ClinRemind.Checked) { item1 = 1; }
-                    if (rb2ClinRemind.Checked) { item1 = 0; }
-                    if (rb1Callback.Checked) { item2 = 1; }
-                    if (rb2Callback.Checked) { item2 = 0; }
-                    if (rb1ApptRemind.Checked) { item3 = 1; }
-                    if (rb2ApptRemind.Checked) { item3 = 0; }
-                    if (rb1Campaigns.Checked) { item4 = 1; }
-                    if (rb2Campaigns.Checked) { item4 = 0; }
-                    // item5 is always 0 or 1, so it never blocks the send.
-                    if (cbApplyPatient.Checked) { item5 = 1; } else { item5 = 0; }
+                    if (rb1ClinRemind.Checked) { clinRemind = 1; }
+                    if (rb2ClinRemind.Checked) { clinRemind = 0; }
+                    if (rb1Callback.Checked) { callback = 1; }
+                    if (rb2Callback.Checked) { callback = 0; }
+                    if (rb1ApptRemind.Checked) { apptRemind = 1; }
+                    if (rb2ApptRemind.Checked) { apptRemind = 0; }
+                    if (rb1Campaigns.Checked) { campaigns = 1; }
+                    if (rb2Campaigns.Checked) { campaigns = 0; }
+                    // patientOnly is always 0 or 1, so it never blocks the send.
+                    if (cbApplyPatient.Checked) { patientOnly = 1; } else { patientOnly = 0; }
 
-                    if (cbALLSMS.SelectedIndex != -1 && item1 != -1 && item2 != -1 && item3 != -1 && item4 != -1)
+                    if (cbALLSMS.SelectedIndex != -1 && clinRemind != -1 && callback != -1 && apptRemind != -1 && campaigns != -1)
                     {
                         // The request is one ASCII line of pipe-separated fields closed by CR LF.
                         // A pipe inside a name or phone value would shift every field after it.
                         // Non-ASCII characters in names are sent as '?' by Encoding.ASCII.
-                        byte[] bytes = Encoding.ASCII.GetBytes("setPtCnsnt(" + pd.MobilePhone.Trim() + "|" + pd.ID + "|" + pd.Salutation + " " + pd.Name + " " + pd.Surname + "|" + DateTime.Parse(pd.DOB).ToString("dd-MM-yyyy") + "|" + cbALLSMS.SelectedIndex + "|" + item1 + "|" + item2 + "|" + item3 + "|" + item4 + "|" + item5 + "|" + "CallerID" + ")\r\n");
+                        byte[] bytes = Encoding.ASCII.GetBytes("setPtCnsnt(" + pd.MobilePhone.Trim() + "|" + pd.ID + "|" + pd.Salutation + " " + pd.Name + " " + pd.Surname + "|" + DateTime.Parse(pd.DOB).ToString("dd-MM-yyyy") + "|" + cbALLSMS.SelectedIndex + "|" + clinRemind + "|" + callback + "|" + apptRemind + "|" + campaigns + "|" + patientOnly + "|" + "CallerID" + ")\r\n");
 
                         KioskInterface.SetPatientSMSConsent(new System.EventHandler(displaysetConsentResults), bytes);
                     }
@@ -658,13 +658,13 @@ namespace TaskTrayApplication
                 {
                     
 
-                    string newSelected = "";
-                    if (KioskInterface.SMSTemplates.TryGetValue(selected, out newSelected))
+                    string templateText = "";
+                    if (KioskInterface.SMSTemplates.TryGetValue(selected, out templateText))
                     {
                         //Method is set up to take in a complete string with tags provided.
                         //Replaces all tags with patient information.
                         //Outputs the new string to the Text box for SMSText.
-                        rtbSMSText.Text = newSelected.Replace("<PtTitle>", pd.Salutation).Replace("<PtFirstName>", pd.Name).Replace("<PtLastName>", pd.Surname).Replace("<PtPrefName>", pd.PreferredName).Replace("<PtFullName>", pd.Salutation + " " + pd.Name + " " + pd.Surname).Replace("<PtDOB>", pd.DOB).Replace("<RegularDoctor>", pd.DrLastVisited).Replace(". ", ". " + Environment.NewLine).Replace(", ", ", " + Environment.NewLine).Replace("<ClinicName>", ((LocationData)KioskInterface.LocationDataList[0]).Name).Replace("<Todaysdate>", DateTime.Today.ToShortDateString());
+                        rtbSMSText.Text = templateText.Replace("<PtTitle>", pd.Salutation).Replace("<PtFirstName>", pd.Name).Replace("<PtLastName>", pd.Surname).Replace("<PtPrefName>", pd.PreferredName).Replace("<PtFullName>", pd.Salutation + " " + pd.Name + " " + pd.Surname).Replace("<PtDOB>", pd.DOB).Replace("<RegularDoctor>", pd.DrLastVisited).Replace(". ", ". " + Environment.NewLine).Replace(", ", ", " + Environment.NewLine).Replace("<ClinicName>", ((LocationData)KioskInterface.LocationDataList[0]).Name).Replace("<Todaysdate>", DateTime.Today.ToShortDateString());
                     }
 
                 }

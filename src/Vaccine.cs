@@ -21,12 +21,12 @@ namespace TaskTrayApplication
         /// </summary>
         public Vaccine(string Data)
         {
-            string[] lines = Data.Split('|');
-            for(int i = 0; i < lines.Length; i++)
+            string[] fields = Data.Split('|');
+            for(int i = 0; i < fields.Length; i++)
             {
                 // Trailing ')', ',', CR and LF are stripped from every field, so a row such as
                 // "...|1)," reads its last field as "1".
-                lines[i] = lines[i].TrimEnd(')', ',', '\r', '\n');
+                fields[i] = fields[i].TrimEnd(')', ',', '\r', '\n');
             }
             this.ID = " ";
             this.VaccineName = " ";
@@ -35,30 +35,30 @@ namespace TaskTrayApplication
             this.ReserveStatus = " ";
             this.DueDate = " ";
 
-            for (int i = 0; i < lines.Length; i++)
+            for (int i = 0; i < fields.Length; i++)
             {
                 switch(i)
                 {
                     case 0:
-                        this.ID = lines[i];
+                        this.ID = fields[i];
                         break;
                     case 1:
-                        this.VaccineName = lines[i];
+                        this.VaccineName = fields[i];
                         break;
                     case 2:
-                        this.Quantity = lines[i];
+                        this.Quantity = fields[i];
                         break;
                     case 3:
                         try
                         {
-                            if (lines[3].ToLower() != "null")
+                            if (fields[3].ToLower() != "null")
                             {
                                 // An arrival date earlier than today is shown blank. An unparsable
                                 // one is kept as the raw text.
-                                if (DateTime.Today > DateTime.Parse(lines[i]))
+                                if (DateTime.Today > DateTime.Parse(fields[i]))
                                     this.ArrivalDate = " ";
                                 else
-                                    this.ArrivalDate = DateTime.Parse(lines[i]).ToString("dd/MM/yyyy");
+                                    this.ArrivalDate = DateTime.Parse(fields[i]).ToString("dd/MM/yyyy");
                             }
                             else
                             {
@@ -67,29 +67,29 @@ namespace TaskTrayApplication
                         }
                         catch (Exception ex)
                         {
-                            this.ArrivalDate = lines[3];
+                            this.ArrivalDate = fields[3];
                         }
                         break;
                     case 4:
                         // Only the exact text "1" shows as "Yes". Any other value, including
                         // "true", becomes a blank.
-                        this.ReserveStatus = lines[4].Equals("1") ? "Yes" : " ";
+                        this.ReserveStatus = fields[4].Equals("1") ? "Yes" : " ";
                         break;
                     case 5:
-                        if (lines[i].Length > 0)
+                        if (fields[i].Length > 0)
                         {
                             try
                             {
                                 // Unlike the arrival date, a due date that falls on today is also
                                 // blanked. An empty field leaves the default single space.
-                                if (DateTime.Parse(lines[i]) <= DateTime.Today)
+                                if (DateTime.Parse(fields[i]) <= DateTime.Today)
                                     this.DueDate = " ";
                                 else
-                                    this.DueDate = DateTime.Parse(lines[i]).ToString("dd/MM/yyyy");
+                                    this.DueDate = DateTime.Parse(fields[i]).ToString("dd/MM/yyyy");
                             }
                             catch (Exception ex)
                             {
-                                this.DueDate = lines[i];
+                                this.DueDate = fields[i];
                             }
                         }
                         break;
