@@ -42,7 +42,7 @@ namespace TaskTrayApplication
             this.lApptLabel.TabIndex = 21;
             this.lApptLabel.Text = "Appointments";
             this.lApptLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lApptLabel.Click += new System.EventHandler(this.lConfirmAppt_Click);
+            this.lApptLabel.Click += new System.EventHandler(this.lApptLabel_Click);
             // 
             // dgApptHistory
             // 
@@ -63,7 +63,7 @@ namespace TaskTrayApplication
             this.dgApptHistory.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgApptHistory.Size = new System.Drawing.Size(710, 414);
             this.dgApptHistory.TabIndex = 34;
-            this.dgApptHistory.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgApptHistory_CellMouseDown);
+            this.dgApptHistory.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgApptHistory_CellMouseClick);
             this.dgApptHistory.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgApptHistory_DataBindingComplete);
             this.dgApptHistory.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.dgApptHistory_RowPrePaint);
             this.dgApptHistory.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dgApptHistory_Scroll);

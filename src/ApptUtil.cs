@@ -38,7 +38,7 @@ namespace TaskTrayApplication
             dgApptHistory.ClearSelection();
             dgApptHistory.CurrentCell = null;
 
-            this.Load += Form1_Load;
+            this.Load += ApptUtil_Load;
         }
 
         public static int GetTaskbarHeight()
@@ -242,7 +242,7 @@ namespace TaskTrayApplication
             Close();
         }
 
-        private void lConfirmAppt_Click(object sender, EventArgs e)
+        private void lApptLabel_Click(object sender, EventArgs e)
         {
 
         }
@@ -550,7 +550,7 @@ namespace TaskTrayApplication
 
         #endregion
 
-        private void dgApptHistory_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        private void dgApptHistory_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // An index of -1 means a header was clicked, which has no cell to act on.
             if (e.RowIndex != -1 && e.ColumnIndex != -1) {
@@ -678,7 +678,7 @@ namespace TaskTrayApplication
             dgApptHistory.CurrentCell = null;
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void ApptUtil_Load(object sender, EventArgs e)
         {
             // Loop through the DataGridView rows
             int? highestRow = null;

@@ -36,7 +36,7 @@ namespace TaskTrayApplication
         private Label label2;
         private TextBox tbMediCareMonth;
         private Label label3;
-        private Label lConfirmAppt;
+        private Label lInstructions;
         private TextBox tbMediCareNo;
         private Label label4;
         private TextBox tbMobile;
@@ -66,7 +66,7 @@ namespace TaskTrayApplication
             searchTimer.Interval = 500; // 500 milliseconds (half second) 
             searchTimer.Enabled = false;
         }
-        private void bDismiss_Click_1(object sender, EventArgs e)
+        private void bDismiss_Click(object sender, EventArgs e)
         {
             tbPatientData.Text = "";
             tbMediCareNo.Text = "";
@@ -410,7 +410,7 @@ namespace TaskTrayApplication
             this.label2 = new Label();
             this.tbMediCareMonth = new TextBox();
             this.label3 = new Label();
-            this.lConfirmAppt = new Label();
+            this.lInstructions = new Label();
             this.tbMediCareNo = new TextBox();
             this.label4 = new Label();
             this.tbMobile = new TextBox();
@@ -448,7 +448,7 @@ namespace TaskTrayApplication
             this.bDismiss.TabIndex = 10;
             this.bDismiss.Text = "Dismiss";
             this.bDismiss.UseVisualStyleBackColor = false;
-            this.bDismiss.Click += new EventHandler(this.bDismiss_Click_1);
+            this.bDismiss.Click += new EventHandler(this.bDismiss_Click);
             this.groupBox1.Controls.Add((Control) this.tbPatientData);
             this.groupBox1.Controls.Add((Control) this.dgPatientSearch);
             this.groupBox1.Controls.Add((Control) this.groupBox2);
@@ -584,16 +584,16 @@ namespace TaskTrayApplication
             this.label3.Size = new Size(38, 16);
             this.label3.TabIndex = 29;
             this.label3.Text = "Exp:";
-            this.lConfirmAppt.AutoSize = true;
-            this.lConfirmAppt.Font = new Font("Microsoft Sans Serif", 10.8f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
-            this.lConfirmAppt.ForeColor = Color.White;
-            this.lConfirmAppt.Location = new Point(7, 27);
-            this.lConfirmAppt.Margin = new Padding(2, 0, 2, 0);
-            this.lConfirmAppt.Name = "lConfirmAppt";
-            this.lConfirmAppt.Size = new Size(367, 18);
-            this.lConfirmAppt.TabIndex = 19;
-            this.lConfirmAppt.Text = "Please enter either Contact or Medicare details:";
-            this.lConfirmAppt.TextAlign = ContentAlignment.MiddleCenter;
+            this.lInstructions.AutoSize = true;
+            this.lInstructions.Font = new Font("Microsoft Sans Serif", 10.8f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
+            this.lInstructions.ForeColor = Color.White;
+            this.lInstructions.Location = new Point(7, 27);
+            this.lInstructions.Margin = new Padding(2, 0, 2, 0);
+            this.lInstructions.Name = "lInstructions";
+            this.lInstructions.Size = new Size(367, 18);
+            this.lInstructions.TabIndex = 19;
+            this.lInstructions.Text = "Please enter either Contact or Medicare details:";
+            this.lInstructions.TextAlign = ContentAlignment.MiddleCenter;
             this.tbMediCareNo.Font = new Font("Microsoft Sans Serif", 10.8f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
             this.tbMediCareNo.Location = new Point(135, 94);
             this.tbMediCareNo.Margin = new Padding(2);
@@ -633,7 +633,7 @@ namespace TaskTrayApplication
             this.groupBox3.Controls.Add((Control) this.tbMobile);
             this.groupBox3.Controls.Add((Control) this.label4);
             this.groupBox3.Controls.Add((Control) this.tbMediCareNo);
-            this.groupBox3.Controls.Add((Control) this.lConfirmAppt);
+            this.groupBox3.Controls.Add((Control) this.lInstructions);
             this.groupBox3.Controls.Add((Control) this.label3);
             this.groupBox3.Controls.Add((Control) this.tbMediCareMonth);
             this.groupBox3.Controls.Add((Control) this.label2);

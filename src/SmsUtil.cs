@@ -96,7 +96,7 @@ namespace TaskTrayApplication
 
             // TabControl does not raise Selected for the tab shown at start. That is why the
             // history tab is initialised directly below.
-            tcView.Selected += new System.Windows.Forms.TabControlEventHandler(tabControl1_Selected);
+            tcView.Selected += new System.Windows.Forms.TabControlEventHandler(tcView_Selected);
 
            
             MessageHistoryInit();
@@ -706,7 +706,7 @@ namespace TaskTrayApplication
 
         }
 
-        private void tabControl1_Selected(object sender, TabControlEventArgs e)
+        private void tcView_Selected(object sender, TabControlEventArgs e)
         {
 
             if (e.TabPage.Name == this.tpMsgHistory.Name)
