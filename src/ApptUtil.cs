@@ -343,11 +343,11 @@ namespace TaskTrayApplication
                 "</tr>" +
                 "<tr>" +
                 "<td><b>Doctor:</b></td>" +
-                "<td>" + appt.DoctorName.ToString() + "</td>" +
+                "<td>" + appt.DoctorName + "</td>" +
                 "</tr>" +
                 "<tr>" +
                 "<td><b>Location:</b></td>" +
-                "<td>" + appt.Location.ToString() + "</td>" +
+                "<td>" + appt.Location + "</td>" +
                 "</tr>" +
                 "<tr>" +
                 "<td><b>Time:</b></td>" +
@@ -355,7 +355,7 @@ namespace TaskTrayApplication
                 "</tr>" +
                 "<tr>" +
                 "<td><b>Type:</b></td>" +
-                "<td>" + appt.Type.ToString() + "</td>" +
+                "<td>" + appt.Type + "</td>" +
                 "</tr>" +
                 "</table>";
 
@@ -385,7 +385,7 @@ namespace TaskTrayApplication
             DialogResult response = apptUtilPopup.ShowDialog();
             // The "cancel all related" answer is asked for first and kept. The second dialog only
             // decides whether anything is sent at all.
-            cancelAll = response.Equals(DialogResult.Yes) ? true : false;
+            cancelAll = response.Equals(DialogResult.Yes);
 
 
             PatientData ptData = (PatientData)KioskInterface.PatientDataList[KioskInterface.selectedPatientIdx];
@@ -401,11 +401,11 @@ namespace TaskTrayApplication
                 "</tr>" +
                 "<tr>" +
                 "<td><b>Doctor:</b></td>" +
-                "<td>" + appt.DoctorName.ToString() + "</td>" +
+                "<td>" + appt.DoctorName + "</td>" +
                 "</tr>" +
                 "<tr>" +
                 "<td><b>Location:</b></td>" +
-                "<td>" + appt.Location.ToString() + "</td>" +
+                "<td>" + appt.Location + "</td>" +
                 "</tr>" +
                 "<tr>" +
                 "<td><b>Time:</b></td>" +
@@ -413,7 +413,7 @@ namespace TaskTrayApplication
                 "</tr>" +
                 "<tr>" +
                 "<td><b>Type:</b></td>" +
-                "<td>" + appt.Type.ToString() + "</td>" +
+                "<td>" + appt.Type + "</td>" +
                 "</tr>" +
                 "</table>";
 
@@ -574,11 +574,11 @@ namespace TaskTrayApplication
                                 // The row's displayed doctor, place, date, time and type must all
                                 // match the list entry before the move dialog opens. This stops a
                                 // moved or stale row from opening the wrong appointment.
-                                bool matchingdoc = appt.DoctorName.Trim() == dgApptHistory.Rows[dgApptHistory.CurrentCell.RowIndex].Cells[doctorCIndex].Value.ToString().Trim() ? true : false;
-                                bool matchingloc = appt.Location.Trim() == dgApptHistory.Rows[dgApptHistory.CurrentCell.RowIndex].Cells[locationCIndex].Value.ToString().Trim() ? true : false;
-                                bool matchingdate = appt.Date.ToString("dd-MM-yyyy").Trim() == dgApptHistory.Rows[dgApptHistory.CurrentCell.RowIndex].Cells[dateCIndex].Value.ToString().Trim() ? true : false;
-                                bool matchingtime = appt.Date.ToString("hh:mm tt").Trim() == dgApptHistory.Rows[dgApptHistory.CurrentCell.RowIndex].Cells[timeCIndex].Value.ToString().Trim() ? true : false;
-                                bool matchingtype = appt.Type == dgApptHistory.Rows[dgApptHistory.CurrentCell.RowIndex].Cells[apptTCIndex].Value.ToString().Trim() ? true : false;
+                                bool matchingdoc = appt.DoctorName.Trim() == dgApptHistory.Rows[dgApptHistory.CurrentCell.RowIndex].Cells[doctorCIndex].Value.ToString().Trim();
+                                bool matchingloc = appt.Location.Trim() == dgApptHistory.Rows[dgApptHistory.CurrentCell.RowIndex].Cells[locationCIndex].Value.ToString().Trim();
+                                bool matchingdate = appt.Date.ToString("dd-MM-yyyy").Trim() == dgApptHistory.Rows[dgApptHistory.CurrentCell.RowIndex].Cells[dateCIndex].Value.ToString().Trim();
+                                bool matchingtime = appt.Date.ToString("hh:mm tt").Trim() == dgApptHistory.Rows[dgApptHistory.CurrentCell.RowIndex].Cells[timeCIndex].Value.ToString().Trim();
+                                bool matchingtype = appt.Type == dgApptHistory.Rows[dgApptHistory.CurrentCell.RowIndex].Cells[apptTCIndex].Value.ToString().Trim();
 
                                 if (matchingdoc && matchingloc && matchingdate && matchingtime && matchingtype)
                                 {
@@ -621,11 +621,11 @@ namespace TaskTrayApplication
                             "<table>" +
                             "<tr>" +
                             "<td><b>Doctor:</b></td>" +
-                            "  <td>" + appt.DoctorName.ToString() + "</td>" +
+                            "  <td>" + appt.DoctorName + "</td>" +
                             "</tr>" +
                             "<tr>" +
                             "<td><b>Location:</b></td>" +
-                            "<td>" + appt.Location.ToString() + "</td>" +
+                            "<td>" + appt.Location + "</td>" +
                             "</tr>" +
                             "<tr>" +
                             "<td><b>Time:</b></td>" +
@@ -633,7 +633,7 @@ namespace TaskTrayApplication
                             "</tr>" +
                             "<tr>" +
                             "<td><b>Type:</b></td>" +
-                            "<td>" + appt.Type.ToString() + "</td>" +
+                            "<td>" + appt.Type + "</td>" +
                             "</tr>" +
                             "</table>";
 

@@ -58,7 +58,6 @@ namespace TaskTrayApplication
 
         private void SaveSettings(object sender, FormClosingEventArgs e)
         {
-            DialogResult result = DialogResult;
         }
 
         private void bQuit_Click(object sender, System.EventArgs e)
@@ -153,7 +152,7 @@ namespace TaskTrayApplication
                         // Tag holds the CallList index, not the row position, so the click handler
                         // can look up the same entry again. CallList must not be reordered or
                         // trimmed while the pop-up is open, or a click maps to a different call.
-                        tCallData callData = (tCallData)(KioskInterface.CallList.ToArray()[i]);
+                        tCallData callData = (tCallData)KioskInterface.CallList[i];
                         newLb.Text = callData.callTime + "\r\n" + callData.callerNumber;
                         //Add Patient if there is one
 
@@ -210,7 +209,7 @@ namespace TaskTrayApplication
             Label clickedLabel = (Label)sender;
             // This must match the placeholder text set in LoadDialog exactly, otherwise clicking
             // the placeholder would try to load a patient.
-            if (!clickedLabel.Text.ToString().Equals("\r\nNo outstanding callers."))
+            if (!clickedLabel.Text.Equals("\r\nNo outstanding callers."))
             {
                 int callIndex = int.Parse( clickedLabel.Tag.ToString());
                 // The patient is loaded for both mouse buttons, before the branch.
@@ -232,7 +231,7 @@ namespace TaskTrayApplication
                 {
                     try
                     {
-                        tCallData callData = (tCallData)(KioskInterface.CallList.ToArray()[callIndex]);
+                        tCallData callData = (tCallData)KioskInterface.CallList[callIndex];
                         // Copies the name as "Surname, Name". A call with no matched patient
                         // throws here, and the catch turns that into no copy.
                         string textToCopy = ((PatientData)callData.PatientDataList[0]).Surname + ", " + ((PatientData)callData.PatientDataList[0]).Name;
@@ -287,7 +286,7 @@ namespace TaskTrayApplication
 
         private void labelPatient1_Click(object sender, EventArgs e)
         {
-            if (!((Label)sender).Text.ToString().Equals("\r\nNo outstanding callers."))
+            if (!((Label)sender).Text.Equals("\r\nNo outstanding callers."))
             {
                 // Always uses index 0, the first CallList entry, whatever rows are listed.
                 KioskInterface.loadPatient(0);
@@ -305,7 +304,7 @@ namespace TaskTrayApplication
                 {
                     try
                     {
-                        tCallData callData = (tCallData)(KioskInterface.CallList.ToArray()[0]);
+                        tCallData callData = (tCallData)KioskInterface.CallList[0];
                         string textToCopy = ((PatientData)callData.PatientDataList[0]).Surname + ", " + ((PatientData)callData.PatientDataList[0]).Name;
                         SetClipboard(textToCopy);
                     }

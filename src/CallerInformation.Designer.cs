@@ -1168,9 +1168,8 @@ namespace TaskTrayApplication
                 {
                     Clipboard.SetText(s);
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string m = e.Message;
                 }
             }
         }
@@ -1215,8 +1214,6 @@ namespace TaskTrayApplication
         {
             foreach (Control ctl in cont.Controls)
             {
-                var originalFontSize = ctl.Font.Size;
-                var originalLocation = ctl.Location;
                 ctl.Click += ucLastVisited_Click;
                 ctl.MouseEnter += (s, e) => { ctl.Cursor = Cursors.Hand; }; //Sets cursor to hand on mouse hover
                 ctl.MouseEnter += (s, e) => { ctl.Font = new System.Drawing.Font(ctl.Font.FontFamily, ctl.Font.Size, FontStyle.Bold | FontStyle.Underline); }; //Underlines the text on mouse hover
@@ -1837,8 +1834,7 @@ namespace TaskTrayApplication
                         patientNames.Add(pdTemp.Name +" "+ pdTemp.Surname);
                     }
 
-                    var array = patientNames.ToArray();
-                    confirmPatient = new PopupMessage("confirmPatient", array, "Please Confirm Patient");
+                    confirmPatient = new PopupMessage("confirmPatient", patientNames.ToArray(), "Please Confirm Patient");
                     
                     var dialogResult = confirmPatient.ShowDialog();
                     if (dialogResult.Equals(DialogResult.OK))

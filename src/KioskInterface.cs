@@ -776,7 +776,7 @@ namespace TaskTrayApplication
             env = "test";
 
             string postString = buildPostString(postFields);
-            System.Console.WriteLine(buildPostString(postFields));
+            Console.WriteLine(postString);
             byte[] post = Encoding.UTF8.GetBytes(postString);
 
             // Note. Secure TLS v1.1 or 1.2 Connection is used as per APCO standards for secure http requests. 
@@ -1017,7 +1017,7 @@ namespace TaskTrayApplication
             // false.
             return (node.NodeType == HtmlAgilityPack.HtmlNodeType.Element
                     || node.NodeType == HtmlAgilityPack.HtmlNodeType.Text)
-                    ? true : node.ChildNodes.Any(n => NodeContainsHTML(n));
+                    || node.ChildNodes.Any(n => NodeContainsHTML(n));
         }
     }
 
@@ -1296,7 +1296,7 @@ namespace TaskTrayApplication
             // false.
             return (node.NodeType == HtmlAgilityPack.HtmlNodeType.Element
                     || node.NodeType == HtmlAgilityPack.HtmlNodeType.Text)
-                    ? true : node.ChildNodes.Any(n => NodeContainsHTML(n));
+                    || node.ChildNodes.Any(n => NodeContainsHTML(n));
         }
     }
 }

@@ -179,7 +179,6 @@ namespace TaskTrayApplication
             {
                 if (KioskInterface.tranType.StartsWith("getLocatio"))
                 {
-                    string DefLocation = this.DefLocation;
                     int i = 0;
                     int index = 0;
 
@@ -742,7 +741,7 @@ namespace TaskTrayApplication
             try
             {
                 string label = "";
-                ApptTypeData ad = (ApptTypeData)selectedApptType;
+                ApptTypeData ad = selectedApptType;
                 if (ad.NurseRequired.Equals("1"))
                 {
                     label = "Additional Resources will be booked automatically.";
@@ -1006,7 +1005,6 @@ namespace TaskTrayApplication
             lDoctor.Text = "";
             cbSMS.Checked = Properties.Settings.Default.SendSMSConfState;
             busyWithCall = false;
-            String DefLocation = this.DefLocation;
             int i = 0;
             int index = 0;
 

@@ -124,9 +124,9 @@ namespace TaskTrayApplication
                 {
                     // ToTitleCase leaves words that are entirely upper case unchanged. For
                     // example, "SMITH" stays "SMITH", while "smith" becomes "Smith".
-                    txtPtName.Text = textInfo.ToTitleCase(KioskInterface.currentPatientData.Name.ToString()) + " " + textInfo.ToTitleCase(KioskInterface.currentPatientData.Surname.ToString());
+                    txtPtName.Text = textInfo.ToTitleCase(KioskInterface.currentPatientData.Name) + " " + textInfo.ToTitleCase(KioskInterface.currentPatientData.Surname);
                     
-                    txtPtNumber.Text = KioskInterface.currentPatientData.MobilePhone.ToString();
+                    txtPtNumber.Text = KioskInterface.currentPatientData.MobilePhone;
 
                     // An empty first name means no patient record. All consent controls are
                     // disabled and cleared, and no consent request is made.
@@ -153,7 +153,7 @@ namespace TaskTrayApplication
                     }
 
                     // The DOB is shown in the same dd-MM-yyyy form that bUpdate_Click sends.
-                    txtDOB.Text = DateTime.Parse(KioskInterface.currentPatientData.DOB.ToString()).ToString("dd-MM-yyyy");
+                    txtDOB.Text = DateTime.Parse(KioskInterface.currentPatientData.DOB).ToString("dd-MM-yyyy");
 
                 }
                 catch (Exception ex)
@@ -414,7 +414,7 @@ namespace TaskTrayApplication
             {
                 // The form closes after either outcome, so a failed update cannot be retried
                 // without reopening the window.
-                if (KioskInterface.PatientConesntUpdateResults == true)
+                if (KioskInterface.PatientConesntUpdateResults)
                 {
 
                     smsUtilPopup = new PopupMessage("smsUtil", "Consent Settings have been updated!", "Success!");

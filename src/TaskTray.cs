@@ -202,7 +202,7 @@ namespace TaskTrayApplication
                         Sw.Stop();
                         // The splash form belongs to the constructing thread, so its disposal is
                         // marshalled through Invoke.
-                        splashWindow.Invoke(((MethodInvoker)(() => splashWindow.Dispose())));
+                        splashWindow.Invoke((MethodInvoker)(() => splashWindow.Dispose()));
                       
 
                         startMainApp = true;
@@ -220,7 +220,7 @@ namespace TaskTrayApplication
                 }
                 else
                 {
-                    splashWindow.Invoke(((MethodInvoker)(() => splashWindow.Dispose())));
+                    splashWindow.Invoke((MethodInvoker)(() => splashWindow.Dispose()));
                     phoneExtwindow.ShowDialog();
                 }
 
