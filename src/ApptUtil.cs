@@ -85,13 +85,13 @@ namespace TaskTrayApplication
 
             dgApptHistory.DataSource = patientApptTable;
 
-            DoctorColumn = dgApptHistory.Columns[0];
-            LocationColumn = dgApptHistory.Columns[1];
-            DateColumn = dgApptHistory.Columns[2];
-            TimeColumn = dgApptHistory.Columns[3];
-            ApptTypeColumn = dgApptHistory.Columns[4];
-            StatusColumn = dgApptHistory.Columns[5];
-            PaymentStatusColumn = (DataGridViewImageColumn)dgApptHistory.Columns[6];
+            DoctorColumn = dgApptHistory.Columns[doctorCIndex];
+            LocationColumn = dgApptHistory.Columns[locationCIndex];
+            DateColumn = dgApptHistory.Columns[dateCIndex];
+            TimeColumn = dgApptHistory.Columns[timeCIndex];
+            ApptTypeColumn = dgApptHistory.Columns[apptTCIndex];
+            StatusColumn = dgApptHistory.Columns[statusCIndex];
+            PaymentStatusColumn = (DataGridViewImageColumn)dgApptHistory.Columns[paymentCIndex];
             ConfirmCancelColumn = dgApptHistory.Columns[7];
 
             PaymentStatusColumn.ImageLayout = DataGridViewImageCellLayout.Zoom;

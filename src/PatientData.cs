@@ -122,21 +122,21 @@ namespace TaskTrayApplication
                             case 7: DOB = dataSplit[spot]; break;
                             case 8: Address = dataSplit[spot]; break;
                             case 9: HomePhone = cleanNumber(dataSplit[spot]); break;
-                            case 10: MobilePhone = cleanNumber(dataSplit[10]); break;
-                            case 11: DrLastVisited = dataSplit[11]; break;
-                            case 12: NeedLongAppt = dataSplit[12]; break;
-                            case 13: GeneralNotes = dataSplit[13]; break;
-                            case 14: ApptReminderNotes = dataSplit[14]; break;
-                            case 15: MedicareExp = dataSplit[15]; break;
-                            case 16: patientStatus = dataSplit[16]; break;
+                            case 10: MobilePhone = cleanNumber(dataSplit[spot]); break;
+                            case 11: DrLastVisited = dataSplit[spot]; break;
+                            case 12: NeedLongAppt = dataSplit[spot]; break;
+                            case 13: GeneralNotes = dataSplit[spot]; break;
+                            case 14: ApptReminderNotes = dataSplit[spot]; break;
+                            case 15: MedicareExp = dataSplit[spot]; break;
+                            case 16: patientStatus = dataSplit[spot]; break;
                             // Field 17 packs the concession card as parts joined by "<<BREAK>>".
                             // If a part is missing, the card stays incomplete and parsing goes on
                             // with Email.
                             case 17:
-                                try { setConcessionCardDetails(dataSplit[17]); }
+                                try { setConcessionCardDetails(dataSplit[spot]); }
                                 catch (Exception) { }
                                 break;
-                            case 18: Email = dataSplit[18]; break;
+                            case 18: Email = dataSplit[spot]; break;
 
                             // Fields 19 to 23 appear only in longer records.
                             case 19: PreferredName = dataSplit[spot]; break;  

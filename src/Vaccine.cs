@@ -51,7 +51,7 @@ namespace TaskTrayApplication
                     case 3:
                         try
                         {
-                            if (fields[3].ToLower() != "null")
+                            if (fields[i].ToLower() != "null")
                             {
                                 // An arrival date earlier than today is shown blank. An unparsable
                                 // one is kept as the raw text.
@@ -67,13 +67,13 @@ namespace TaskTrayApplication
                         }
                         catch (Exception ex)
                         {
-                            this.ArrivalDate = fields[3];
+                            this.ArrivalDate = fields[i];
                         }
                         break;
                     case 4:
                         // Only the exact text "1" shows as "Yes". Any other value, including
                         // "true", becomes a blank.
-                        this.ReserveStatus = fields[4].Equals("1") ? "Yes" : " ";
+                        this.ReserveStatus = fields[i].Equals("1") ? "Yes" : " ";
                         break;
                     case 5:
                         if (fields[i].Length > 0)
