@@ -456,7 +456,7 @@ namespace TaskTrayApplication
                 _Results();
         }
 
-        //And finally the result for cancellation:
+        // Shows the result of a confirm, cancel or cancel-billing request.
         public void _Results()
         {
 

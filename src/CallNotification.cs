@@ -274,7 +274,7 @@ namespace TaskTrayApplication
         }
 
         /// <summary>
-        /// /display caller info at usercontrol (hopefully event can be fired from calls
+        /// Shows the loaded caller in the caller window by raising CallerEvent.
         /// </summary>
         [System.STAThread]
         public static void DisplayCallData()

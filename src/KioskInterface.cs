@@ -199,8 +199,8 @@ namespace TaskTrayApplication
         }
 
         /// <summary>
-        /// Fields are joined with '|'. A field loses any '|' and CR LF of its own so it cannot
-        /// break the request apart.
+        /// Fields are joined with '|'. A field's own '|' becomes '/' and its CR LF becomes LF, so it
+        /// cannot break the request apart.
         /// </summary>
         private static void Send(string code, EventHandler callback, params object[] fields)
         {
