@@ -746,7 +746,7 @@ namespace TaskTrayApplication
             return Screen.PrimaryScreen.Bounds.Height - Screen.PrimaryScreen.WorkingArea.Height;
         }
 
-        public static int[] returnHW()
+        public static int[] returnWH()
         {
             int[] retVals = new int[2];
             try
@@ -773,7 +773,7 @@ namespace TaskTrayApplication
 
         public static void setFormLocation(Form form)
         {
-            int[] whArray = returnHW();
+            int[] whArray = returnWH();
             if (form.Height > whArray[1])
             {
                 form.SetDesktopLocation((Screen.PrimaryScreen.Bounds.Width - (whArray[0] + 5 + (form.Width))), Screen.PrimaryScreen.Bounds.Height - (GetTaskbarHeight() + form.Height));
